@@ -43,6 +43,7 @@ public class admobcontroler : MonoBehaviour
         MakeNewAdmobAd();
         ShowBanner();
         RequestReward();
+        rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
 
 
     }
@@ -103,12 +104,14 @@ public class admobcontroler : MonoBehaviour
         {
             RequestBanner();
         }
+        else
+        {
+            bannerView.Show();
+        }
     }
 
     public void dimiisBanner()
     {
-        // This only hides the banner; ShowBanner will not bring it back because bannerView stays
-        // set.
         bannerView.Hide();
     }
 

@@ -73,6 +73,7 @@ public class admobcontroler : MonoBehaviour
     {
         GlobalValue.SavedCoins += coinReward;
         SoundManager.PlaySfx(soundReward);
+        RequestReward();
     }
 
 

@@ -35,14 +35,13 @@ public class Tests
     }
 
     [Fact]
-    public void RewardVideoPaysOnceAndPlaysItsSound()
+    public void EachRewardVideoPaysAndPlaysItsSoundAndANewOneIsLoaded()
     {
         admobcontroler.soundReward = new AudioClip { name = "coin" };
-        Ads.RequestReward();
         var coins = GlobalValue.SavedCoins;
-        Assert.Equal("RewardBasedVideoAd shown\nplaying coin\n", Run(Ads.showReward));
-        Assert.Equal("", Run(Ads.showReward));
-        Assert.Equal(coins + admobcontroler.coinReward, GlobalValue.SavedCoins);
+        for (var i = 0; i < 2; i++)
+            Assert.Equal("RewardBasedVideoAd shown\nplaying coin\n", Run(Ads.showReward));
+        Assert.Equal(coins + 2 * admobcontroler.coinReward, GlobalValue.SavedCoins);
     }
 
     [Fact]

@@ -12,9 +12,9 @@ public class admobcontroler : MonoBehaviour
     public bool Intersisialisloaded;
     public bool Intersisialisclosed;
 
-    private const string bannarid = "ca-app-pub-0000000000000000/0000000000";
-    private const string intersianalid = "ca-app-pub-0000000000000000/1111111111";
-    private const string reward = " ";
+    private const string bannerid = "ca-app-pub-0000000000000000/0000000000";
+    private const string interstitialid = "ca-app-pub-0000000000000000/1111111111";
+    private const string rewardid = " ";
 
 
     private RewardBasedVideoAd rewardBasedVideo;
@@ -57,7 +57,7 @@ public class admobcontroler : MonoBehaviour
             .Build();
 
 
-        this.rewardBasedVideo.LoadAd(request, reward);
+        this.rewardBasedVideo.LoadAd(request, rewardid);
     }
 
 
@@ -87,7 +87,7 @@ public class admobcontroler : MonoBehaviour
 
     public void RequestBanner()
     {
-        bannerView = new BannerView(bannarid, AdSize.Banner, AdPosition.Bottom);
+        bannerView = new BannerView(bannerid, AdSize.Banner, AdPosition.Bottom);
 
         AdRequest request = new AdRequest.Builder().Build();
 
@@ -120,8 +120,8 @@ public class admobcontroler : MonoBehaviour
     private void MakeNewAdmobAd()
     {
 
-        interstitial = new InterstitialAd(intersianalid);
-        interstitial.OnAdClosed += Intesisal_OnAdClosed;
+        interstitial = new InterstitialAd(interstitialid);
+        interstitial.OnAdClosed += Interstitial_OnAdClosed;
         request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);
 
@@ -138,7 +138,7 @@ public class admobcontroler : MonoBehaviour
     /// Each interstitial is shown once, so the closed one is destroyed and a fresh one is created
     /// and loaded for the next show.
     /// </summary>
-    void Intesisal_OnAdClosed(object sender, System.EventArgs e)
+    void Interstitial_OnAdClosed(object sender, System.EventArgs e)
     {
 
 
